@@ -102,6 +102,7 @@ namespace CafeApp
                     CheckNo = item.CheckNo,
                     TransactionDate = DateTime.Parse(item.TransactionDate)
                 });
+                client.GetDetailsAsync(item.CheckNo);
             }
 
             GotTransaction = true;
