@@ -32,7 +32,11 @@ namespace CafeApp.Tests
 
         public void Dispose()
         {
-            service.Kill();
+            // It has already ended when a stand-in started by hand holds the port.
+            if (!service.HasExited)
+            {
+                service.Kill();
+            }
             service.WaitForExit();
         }
     }
