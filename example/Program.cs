@@ -11,11 +11,11 @@ public static class Program
     public static void Main()
     {
         Dialogs.AnswerFrom(Console.In);
-        var app = new App();
-        ((PhoneApplicationFrame)app.RootVisual).Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
+        var frame = (PhoneApplicationFrame)new App().RootVisual;
+        frame.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
         // The end comes once the input is used up, no dialog is open, and an account that is being
-        // loaded has reached the wallet's dialog.
-        while (!Dialogs.Done || (App.userSettings.Contains("account") && !App.ViewModel.IsDataLoaded))
+        // loaded (WaitPage) has reached the wallet's dialog or failed back to MainPage.
+        while (!Dialogs.Done || (frame.Content is WaitPage && !App.ViewModel.IsDataLoaded))
         {
             Thread.Sleep(100);
         }

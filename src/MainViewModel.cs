@@ -84,6 +84,14 @@ namespace CafeApp
 
         void client_GetTransactionHistoryCompleted(object sender, GetTransactionsCompletedEventArgs e)
         {
+            // A failed request has no result: the user is warned and sent back to the main page.
+            if (e.Error != null)
+            {
+                MessageBox.Show("We ran into a problem loading your account.  Check your connection and try again!");
+                var Root = ((PhoneApplicationFrame)Application.Current.RootVisual).Content as PhoneApplicationPage;
+                Root.NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
+                return;
+            }
             ObservableCollection<CafeAppAgent.MealService.TransactionHistory> transactions = e.Result;
             foreach (CafeAppAgent.MealService.TransactionHistory item in transactions)
             {
@@ -118,6 +126,11 @@ namespace CafeApp
 
         void client_GetDetailsCompleted(object sender, GetDetailsCompletedEventArgs e)
         {
+            // A failed request has no lines to add.
+            if (e.Error != null)
+            {
+                return;
+            }
             var sr = new StringReader(e.Result);
             XDocument xmlDoc = XDocument.Load(sr);
             var result =
@@ -157,6 +170,13 @@ namespace CafeApp
 
         void client_GetBalanceCompleted(object sender, GetBalanceCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("We ran into a problem loading your account.  Check your connection and try again!");
+                var Root = ((PhoneApplicationFrame)Application.Current.RootVisual).Content as PhoneApplicationPage;
+                Root.NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
+                return;
+            }
             Balance = e.Result;
             GotBalance = true;
             // This is the counterpart of the check in the transactions handler: the card is built
@@ -211,7 +231,10 @@ namespace CafeApp
             var uri = new Uri("Img173x173.JPG", UriKind.Relative);
             StreamResourceInfo sri = Application.GetResourceStream(uri);
             BitmapImage image = new BitmapImage();
-            image.SetSource(sri.Stream);
+            using (Stream logo = sri.Stream)
+            {
+                image.SetSource(logo);
+            }
 
             item.Logo99x99 = image;
             item.Logo159x159 = image;

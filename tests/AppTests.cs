@@ -2,6 +2,7 @@ using CafeApp.MealService;
 using Microsoft.Phone.Wallet;
 using System;
 using System.Reflection;
+using System.ServiceModel;
 using WindowsPhone;
 using System.IO;
 using Xunit;
@@ -77,13 +78,34 @@ namespace CafeApp.Tests
                 + "<Table><check_no>9999</check_no><menu_item_name>Tea</menu_item_name><item_qty>1</item_qty><sales_amt_gross>1.00</sales_amt_gross></Table>"
                 + "<Table><check_no>5001</check_no><menu_item_name>Coffee</menu_item_name><item_qty>2</item_qty><sales_amt_gross>2.50</sales_amt_gross></Table>"
                 + "</NewDataSet>";
-            typeof(MainViewModel).GetMethod("client_GetDetailsCompleted", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(App.ViewModel, new object[] { null, new GetDetailsCompletedEventArgs(new object[] { xml }, null, false, null) });
+            Complete("client_GetDetailsCompleted", new GetDetailsCompletedEventArgs(new object[] { xml }, null, false, null));
 
             DetailsViewModel line = Assert.Single(item.Details);
             Assert.Equal("Coffee", line.MenuItem);
             Assert.Equal("2", line.Quantity);
             Assert.Equal("$2.50", line.Amount);
+        }
+
+        [Fact]
+        public void AFailedRequestWarnsAndReturnsToMainPage()
+        {
+            // A refused balance or transactions request warns and goes back to MainPage, whose
+            // dialog gets no answer; a refused details request adds no lines.
+            var frame = Phone.Start("/WaitPage.xaml", "");
+            var refused = new EndpointNotFoundException("Connection refused");
+            const string warning = "We ran into a problem loading your account.  Check your connection and try again!";
+            Assert.Contains(warning, Phone.Output(() => Complete("client_GetBalanceCompleted", new GetBalanceCompletedEventArgs(null, refused, false, null))));
+            Assert.IsType<MainPage>(frame.Content);
+            frame.Navigate(new Uri("/WaitPage.xaml", UriKind.Relative));
+            Assert.Contains(warning, Phone.Output(() => Complete("client_GetTransactionHistoryCompleted", new GetTransactionsCompletedEventArgs(null, refused, false, null))));
+            Assert.IsType<MainPage>(frame.Content);
+            Complete("client_GetDetailsCompleted", new GetDetailsCompletedEventArgs(null, refused, false, null));
+            Assert.False(App.ViewModel.GotBalance || App.ViewModel.GotTransaction);
+        }
+
+        private static void Complete(string handler, EventArgs e)
+        {
+            typeof(MainViewModel).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(App.ViewModel, new object[] { null, e });
         }
 
         private static string[] Answer(string answers)
