@@ -84,12 +84,9 @@ namespace CafeApp
 
         void client_GetTransactionHistoryCompleted(object sender, GetTransactionsCompletedEventArgs e)
         {
-            // A failed request has no result: the user is warned and sent back to the main page.
             if (e.Error != null)
             {
-                MessageBox.Show("We ran into a problem loading your account.  Check your connection and try again!");
-                var Root = ((PhoneApplicationFrame)Application.Current.RootVisual).Content as PhoneApplicationPage;
-                Root.NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
+                LoadFailed();
                 return;
             }
             ObservableCollection<CafeAppAgent.MealService.TransactionHistory> transactions = e.Result;
@@ -172,9 +169,7 @@ namespace CafeApp
         {
             if (e.Error != null)
             {
-                MessageBox.Show("We ran into a problem loading your account.  Check your connection and try again!");
-                var Root = ((PhoneApplicationFrame)Application.Current.RootVisual).Content as PhoneApplicationPage;
-                Root.NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
+                LoadFailed();
                 return;
             }
             Balance = e.Result;
@@ -186,6 +181,15 @@ namespace CafeApp
                 AddCards();
                 IsDataLoaded = true;
             }
+        }
+
+        // A failed balance or transactions request has no result: the user is warned and sent back
+        // to the main page.
+        void LoadFailed()
+        {
+            MessageBox.Show("We ran into a problem loading your account.  Check your connection and try again!");
+            var Root = ((PhoneApplicationFrame)Application.Current.RootVisual).Content as PhoneApplicationPage;
+            Root.NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
         }
 
         public void AddCards()
