@@ -67,7 +67,7 @@ namespace CafeApp
             Root.NavigationService.RemoveBackEntry();
             client = new Service1Client();
             client.GetBalanceCompleted += new EventHandler<GetBalanceCompletedEventArgs>(client_GetBalanceCompleted);
-            client.GetTransactionsCompleted += new EventHandler<GetTransactionsCompletedEventArgs>(client_GetTransactionHistoryCompleted);
+            client.GetTransactionsCompleted += new EventHandler<GetTransactionsCompletedEventArgs>(client_GetTransactionsCompleted);
             client.GetDetailsCompleted += new EventHandler<GetDetailsCompletedEventArgs>(client_GetDetailsCompleted);
             client.SetupChannelFactoryCompleted += new EventHandler<System.ComponentModel.AsyncCompletedEventArgs>(client_SetupChannelFactoryCompleted);
             // The balance and transaction requests are sent only after this setup completes.
@@ -82,7 +82,7 @@ namespace CafeApp
             client.GetTransactionsAsync((App.userSettings["account"] as String));
         }
 
-        void client_GetTransactionHistoryCompleted(object sender, GetTransactionsCompletedEventArgs e)
+        void client_GetTransactionsCompleted(object sender, GetTransactionsCompletedEventArgs e)
         {
             if (e.Error != null)
             {
@@ -195,7 +195,7 @@ namespace CafeApp
         public void AddCards()
         {
             AddWalletItemTask awit = new AddWalletItemTask();
-            awit.Completed += awic_Completed;
+            awit.Completed += awit_Completed;
 
             // The account number is stored on the card as custom property "1", labelled
             // "AccountNo".
@@ -277,7 +277,7 @@ namespace CafeApp
             return image;
         }
 
-        private static void awic_Completed(object sender, AddWalletItemResult e)
+        private static void awit_Completed(object sender, AddWalletItemResult e)
         {
             if (e.TaskResult == TaskResult.OK)
             {

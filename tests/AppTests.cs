@@ -97,7 +97,7 @@ namespace CafeApp.Tests
             Assert.Contains(warning, Phone.Output(() => Complete("client_GetBalanceCompleted", new GetBalanceCompletedEventArgs(null, refused, false, null))));
             Assert.IsType<MainPage>(frame.Content);
             frame.Navigate(new Uri("/WaitPage.xaml", UriKind.Relative));
-            Assert.Contains(warning, Phone.Output(() => Complete("client_GetTransactionHistoryCompleted", new GetTransactionsCompletedEventArgs(null, refused, false, null))));
+            Assert.Contains(warning, Phone.Output(() => Complete("client_GetTransactionsCompleted", new GetTransactionsCompletedEventArgs(null, refused, false, null))));
             Assert.IsType<MainPage>(frame.Content);
             Complete("client_GetDetailsCompleted", new GetDetailsCompletedEventArgs(null, refused, false, null));
             Assert.False(App.ViewModel.GotBalance || App.ViewModel.GotTransaction);
