@@ -218,14 +218,14 @@ namespace CafeApp
                 {
                     break;
                 }
-                WalletTransaction MealTransaction1 = new WalletTransaction();
-                MealTransaction1.DisplayAmount = card.Transaction;
-                MealTransaction1.Description = card.Purchase;
-                MealTransaction1.TransactionDate = card.TransactionDate;
-                MealTransaction1.IsTransactionTimeValid = true;
+                WalletTransaction mealTransaction = new WalletTransaction();
+                mealTransaction.DisplayAmount = card.Transaction;
+                mealTransaction.Description = card.Purchase;
+                mealTransaction.TransactionDate = card.TransactionDate;
+                mealTransaction.IsTransactionTimeValid = true;
                 // History keys must be unique, so the running index is part of each key, from
                 // "Transaction0" to "Transaction29".
-                item.TransactionHistory.Add("Transaction" + i, MealTransaction1);
+                item.TransactionHistory.Add("Transaction" + i, mealTransaction);
                 i++;
                 
                 
