@@ -255,9 +255,7 @@ namespace CafeApp
             catch
             {
                 MessageBox.Show("We ran into a problem adding the card.  Make sure the card is already not added in your wallet!");
-                Microsoft.Phone.Controls.PhoneApplicationPage Root
-                    = ((PhoneApplicationFrame)Application.Current.RootVisual).Content as
-                        Microsoft.Phone.Controls.PhoneApplicationPage;
+                var Root = ((PhoneApplicationFrame)Application.Current.RootVisual).Content as PhoneApplicationPage;
                 Root.NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
 
             }
